@@ -122,6 +122,8 @@ namespace TransferLibrary
                             }
                     }
                 }
+                string pn = string.Empty, zn = string.Empty, yn = string.Empty;
+                bool bl = false;
                 foreach (var output in rss["PolicyList"])
                 {
                     #region policelist filtre
@@ -129,8 +131,6 @@ namespace TransferLibrary
                     {
                         try
                         {
-                            string pn = string.Empty, zn = string.Empty, yn = string.Empty;
-                            bool bl = false;
                             ServicePolice.PoliceSurrogate pls = new ServicePolice.PoliceSurrogate();
                             if (prz(output, ResourceStringDecoder.GetString(-1109674993)))
                             {
