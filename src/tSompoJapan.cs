@@ -173,7 +173,7 @@ namespace TransferLibrary
                                         pls.Ay = pls.TanzimTarihi.Month;
                                         pls.Yil = pls.TanzimTarihi.Year;
 
-                                        string j4 = (string)output[baslik.NetPrim];
+                                        string j4 = prz(output, baslik.NetPrim) ? (string)output[baslik.NetPrim] : null;
                                         if (prz(output, baslik.NetPrim))
                                             pls.NetPrim = Decimal.Parse(((string)output[baslik.NetPrim]).Replace('.', ','));
                                         if (prz(output, baslik.BrutPrim))
@@ -220,13 +220,13 @@ namespace TransferLibrary
                                             }
                                             else
                                             {
-                                                pls.NetPrimTL = Math.Round(Convert.ToDecimal((float)pls.NetPrim * pls.Kur), 2);
-                                                pls.BrutPrimTL = Math.Round(Convert.ToDecimal((float)pls.BrutPrim * pls.Kur), 2);
-                                                pls.KomisyonTL = Math.Round(Convert.ToDecimal((float)pls.Komisyon * pls.Kur), 2);
-                                                pls.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)pls.GiderVergisi * pls.Kur), 2);
-                                                pls.YSVTL = Math.Round(Convert.ToDecimal((float)pls.YSV * pls.Kur), 2);
-                                                pls.TrafikGelistirmeFonuTL = Math.Round(Convert.ToDecimal((float)pls.TrafikGelistirmeFonu * pls.Kur), 2);
-                                                pls.GuvenceHesapPayiTL = Math.Round(Convert.ToDecimal((float)pls.GuvenceHesapPayi * pls.Kur), 2);
+                                                pls.NetPrimTL = Math.Round(pls.NetPrim * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.BrutPrimTL = Math.Round(pls.BrutPrim * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.KomisyonTL = Math.Round(pls.Komisyon * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.GiderVergisiTL = Math.Round(pls.GiderVergisi * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.YSVTL = Math.Round(pls.YSV * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.TrafikGelistirmeFonuTL = Math.Round(pls.TrafikGelistirmeFonu * Convert.ToDecimal(pls.Kur), 2);
+                                                pls.GuvenceHesapPayiTL = Math.Round(pls.GuvenceHesapPayi * Convert.ToDecimal(pls.Kur), 2);
                                             }
                                         }
                                         catch { }
@@ -365,6 +365,18 @@ namespace TransferLibrary
                                         catch { }
                                         #endregion brans
                                         #region arac
+                                        if (prz(output, baslik.TescilBelge))
+                                            pls.TescilBelge = (string)output[baslik.TescilBelge];
+
+                                        if (!string.IsNullOrEmpty(pls.TescilBelge))
+                                        {
+                                            foreach (char kod in pls.TescilBelge.Replace(".", string.Empty).ToCharArray())
+                                            {
+                                                if (char.IsLetter(kod)) pls.tescilKod += kod.ToString();
+                                                if (char.IsDigit(kod)) pls.tescilNo += kod.ToString();
+                                            }
+                                        }
+
                                         try
                                         {
                                             if (prz(output, baslik.AracMarkasi))
@@ -496,17 +508,6 @@ namespace TransferLibrary
                                             if (string.IsNullOrEmpty(pls.OncekiAcenteKodu))
                                                 pls.OncekiAcenteKodu = (string)output[baslik.OncekiAcenteKodu2];
 
-                                        if (prz(output, baslik.TescilBelge))
-                                            pls.TescilBelge = (string)output[baslik.TescilBelge];
-
-                                        if (!string.IsNullOrEmpty(pls.TescilBelge))
-                                        {
-                                            foreach (char kod in pls.TescilBelge.Replace(".", string.Empty).ToCharArray())
-                                            {
-                                                if (char.IsLetter(kod)) pls.tescilKod += kod.ToString();
-                                                if (char.IsDigit(kod)) pls.tescilNo += kod.ToString();
-                                            }
-                                        }
                                         if (prz(output, baslik.YabanciKimlikNo))
                                         {
                                             string ykn = (string)output[baslik.YabanciKimlikNo];
@@ -537,9 +538,9 @@ namespace TransferLibrary
                                                     string[] k = ZeyilTipi.Zeyil(pls.ZeyilAdi, "SJY");
 
 
-                                                    pls.ZeyilKodu = k[0] == null ? "47" : k[0].ToString();
+                                                    pls.ZeyilKodu = k == null || k[0] == null ? "47" : k[0].ToString();
                                                     if (baslik.isAktif == null)
-                                                        if (k[1] != null)
+                                                        if (k != null && k[1] != null)
                                                             pls.isAktif = bool.Parse(k[1].ToString());
                                                 }
                                             }
@@ -556,7 +557,7 @@ namespace TransferLibrary
                                                 ServicePolice.TaksitlerSurregate t = new ServicePolice.TaksitlerSurregate();
                                                 t.TaksitNo = 1;
                                                 t.Tarih = DateTime.ParseExact(((string)output[baslik.TaksitTarihi]).Replace('/', '.'), "dd.MM.yyyy", null);
-                                                t.Tutar = pls.BrutPrim < 0 ? -1 * Decimal.Parse((string)output[baslik.TaksitTutari]) : Decimal.Parse((string)output[baslik.TaksitTutari]);
+                                                t.Tutar = pls.BrutPrim < 0 ? -1 * Decimal.Parse(((string)output[baslik.TaksitTutari]).Replace('.', ',')) : Decimal.Parse(((string)output[baslik.TaksitTutari]).Replace('.', ','));
                                                 t.OdenenTutar = pls.SanalPos ? t.Tutar : 0;
                                                 t.SanalPos = pls.SanalPos;
                                                 t.isSirket = true;
@@ -595,7 +596,7 @@ namespace TransferLibrary
                                             ServicePolice.TaksitlerSurregate t = new ServicePolice.TaksitlerSurregate();
                                             t.TaksitNo = pls.Taksit.Count + 1;
                                             t.Tarih = DateTime.ParseExact(((string)output[baslik.TaksitTarihi]).Replace('/', '.'), "dd.MM.yyyy", null);
-                                            t.Tutar = Decimal.Parse((string)output[baslik.TaksitTutari]);
+                                            t.Tutar = Decimal.Parse(((string)output[baslik.TaksitTutari]).Replace('.', ','));
                                             if (pls.BrutPrim < 0 & t.Tutar > 0)
                                                 t.Tutar = -1 * t.Tutar;
                                             t.OdenenTutar = 0;

@@ -14,7 +14,7 @@ namespace TransferLibrary.Tests
         private static readonly string[] Basliklar =
         {
             "Poliçe No", "Zeyil No", "Yenileme No", "Zeyil Adı", "Tanzim Tarihi", "Bitiş Tarihi", "Sigortalı Unvanı",
-            "Sigortalı TC Kimlik No", "Plaka", "Net Prim", "Brüt Prim", "Döviz Cinsi", "Döviz Kuru", "Taksit Tarihi", "Taksit Tutarı"
+            "Sigortalı TC Kimlik No", "Plaka", "Net Prim", "Brüt Prim", "Döviz Cinsi", "Döviz Kuru", "Taksit Tarihi", "Taksit Tutarı", "Tescil Belge No"
         };
 
         // Başlık satırı ile verilen satırlardan, başında tırnaklı başlığı olan bir Sompo Japan dökümü yazar.
@@ -53,10 +53,10 @@ namespace TransferLibrary.Tests
         public void jsonOku_PoliceleriAracVeTaksitleriyleOkur()
         {
             tSompoJapan sompo = Oku(Dokum(
-                new string[] { "1", "1001", "0", "0", "YENİ İŞ", "05/01/2026", "05/01/2027", "AHMET YILMAZ", "12345678901", "34 abc-123", "100,00", "120,00", "USD", "32,50", "05/01/2026", "120,00" },
+                new string[] { "1", "1001", "0", "0", "ADRES DEĞİŞİKLİĞİ", "05/01/2026", "05/01/2027", "AHMET YILMAZ", "12345678901", "34 abc-123", "100,00", "123456.78", "USD", "32,50", "05/01/2026", "120,00", "AB.123456" },
                 new string[] { "2", "1002", "1", "0", "İPTAL", "10.01.2026", "10.07.2026", "MEHMET KAYA", "23456789012", "6 DEF 45", "-500,00", "-600,00", "TRY", "", "10/01/2026", "600,00" },
-                new string[] { "3", "1003", "0", "1", "YENİ İŞ", "11/01/2026", "11/01/2027", "ZEYNEP ŞAHİN", "34567890123", "35 GH 789", "1000,00", "1200,00", "TRY", "", "11/01/2026", "600,00" },
-                new string[] { null, null, null, null, null, null, null, null, null, null, null, null, null, null, "11/02/2026", "700,00" }));
+                new string[] { "3", "1003", "0", "1", "YENİ İŞ", "11/01/2026", "11/01/2027", "ZEYNEP ŞAHİN", "34567890123", "35 GH 789", "1000,00", "1200,00", "TRY", "", "11/01/2026", "600.50" },
+                new string[] { null, null, null, null, null, null, null, null, null, null, null, null, null, null, "11/02/2026", "700.25" }));
 
             Assert.Equal(new[] { 4, 3, 0 }, new[] { sompo.IsOkunan, sompo.IsTransfer, sompo.IsKayitli });
             Assert.Equal(new[] { "1001", "1002", "1003" }, sompo.prj.Select(p => p.PoliceNo));
@@ -64,11 +64,13 @@ namespace TransferLibrary.Tests
             PoliceSurrogate usd = sompo.prj[0];
             Assert.Equal(new DateTime(2026, 1, 5), usd.TanzimTarihi);
             Assert.Equal(new DateTime(2027, 1, 5), usd.BitisTarihi);
-            Assert.Equal(120m, usd.BrutPrim);
-            Assert.Equal(3900m, usd.BrutPrimTL);
+            Assert.Equal(123456.78m, usd.BrutPrim);
+            Assert.Equal(4012345.35m, usd.BrutPrimTL);
             Assert.Equal("AHMET", usd.SigortaliAdi);
             Assert.Equal("YILMAZ", usd.SigortaliSoyadi);
             Assert.Equal("34ABC123", usd.Arac.Plaka);
+            Assert.Equal(new[] { "AB", "123456" }, new[] { usd.Arac.TescilKod, usd.Arac.TescilNo });
+            Assert.Equal("47", usd.ZeyilKodu);
             Assert.Equal("Kasko", usd.Brans);
             Assert.Equal(19, usd.BransNo);
             Assert.True(usd.isAktif);
@@ -85,7 +87,10 @@ namespace TransferLibrary.Tests
             Assert.Equal("0", taksitli.ZeyilKodu);
             Assert.Equal(new[] { 1, 2 }, taksitli.Taksit.Select(t => t.TaksitNo));
             Assert.Equal(new[] { new DateTime(2026, 1, 11), new DateTime(2026, 2, 11) }, taksitli.Taksit.Select(t => t.Tarih));
-            Assert.Equal(new[] { 600m, 700m }, taksitli.Taksit.Select(t => t.Tutar));
+            Assert.Equal(new[] { 600.50m, 700.25m }, taksitli.Taksit.Select(t => t.Tutar));
+
+            tSompoJapan netPrimsiz = Oku(Dokum(Satir("1", "1001")).Replace("\"Net Prim\"", "\"Prim\""));
+            Assert.Equal(120m, Assert.Single(netPrimsiz.prj).BrutPrim);
         }
 
         [Fact]
