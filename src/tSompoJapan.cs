@@ -173,7 +173,6 @@ namespace TransferLibrary
                                         pls.Ay = pls.TanzimTarihi.Month;
                                         pls.Yil = pls.TanzimTarihi.Year;
 
-                                        string j4 = prz(output, baslik.NetPrim) ? (string)output[baslik.NetPrim] : null;
                                         if (prz(output, baslik.NetPrim))
                                             pls.NetPrim = Decimal.Parse(((string)output[baslik.NetPrim]).Replace('.', ','));
                                         if (prz(output, baslik.BrutPrim))
@@ -567,9 +566,7 @@ namespace TransferLibrary
                                         }
                                         #endregion taksitler
                                         #region list add
-                                        TransferLibrary.ServicePolice.PoliceSurrogate o = pls;
-
-                                        prj.Add(o);
+                                        prj.Add(pls);
                                         IsTransfer += 1;
                                         barDurum.Durum += 1;
                                     }
