@@ -529,18 +529,18 @@ namespace TransferLibrary
                                                 string[] r = ZeyilTipi.Zeyil(pls.ZeyilAdi.Trim(), "SJY");
                                                 if (r != null)
                                                 {
-                                                    pls.isAktif = bool.Parse(r[1].ToString());
-                                                    pls.ZeyilKodu = r[0].ToString();
+                                                    pls.isAktif = bool.Parse(r[1]);
+                                                    pls.ZeyilKodu = r[0];
                                                 }
                                                 else
                                                 {
                                                     string[] k = ZeyilTipi.Zeyil(pls.ZeyilAdi, "SJY");
 
 
-                                                    pls.ZeyilKodu = k == null || k[0] == null ? "47" : k[0].ToString();
+                                                    pls.ZeyilKodu = k == null || k[0] == null ? "47" : k[0];
                                                     if (baslik.isAktif == null)
                                                         if (k != null && k[1] != null)
-                                                            pls.isAktif = bool.Parse(k[1].ToString());
+                                                            pls.isAktif = bool.Parse(k[1]);
                                                 }
                                             }
                                         }
