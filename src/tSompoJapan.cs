@@ -20,24 +20,24 @@ namespace TransferLibrary
             try
             {
                 PoliceBaslik2 baslik = new PoliceBaslik2();
-                int adi, idx_0;
+                int adi, baslangic;
                 if (json.IndexOf("\"") > -1)
                 {
                     adi = json.IndexOf("\"");
-                    idx_0 = json.LastIndexOf("[", adi) + 1;
-                    string silinecek = json.Substring(idx_0, adi - idx_0 + 24);
+                    baslangic = json.LastIndexOf("[", adi) + 1;
+                    string silinecek = json.Substring(baslangic, adi - baslangic + 24);
                     json = json.Replace(silinecek, ResourceStringDecoder.GetString(-1109674993));
                 }
                 else
                 {
                     adi = json.IndexOf(ResourceStringDecoder.GetString(-1109755717));
-                    idx_0 = json.LastIndexOf("[", adi) + 1;
-                    string silinecek = json.Substring(idx_0, adi - idx_0 + 22);
+                    baslangic = json.LastIndexOf("[", adi) + 1;
+                    string silinecek = json.Substring(baslangic, adi - baslangic + 22);
                     json = json.Replace(silinecek, ResourceStringDecoder.GetString(-1109674993));
                 }
-                Newtonsoft.Json.Linq.JObject rss =
+                Newtonsoft.Json.Linq.JObject dokum =
     Newtonsoft.Json.Linq.JObject.Parse(json);
-                foreach (var output in rss["AddressList"])
+                foreach (var output in dokum["AddressList"])
                 {
                     if (output.Count() > 1)
                     {
@@ -124,7 +124,7 @@ namespace TransferLibrary
                 }
                 string pn = string.Empty, zn = string.Empty, yn = string.Empty;
                 bool bl = false;
-                foreach (var output in rss["PolicyList"])
+                foreach (var output in dokum["PolicyList"])
                 {
                     #region policelist filtre
                     if (output.Count() > 1)
@@ -411,15 +411,15 @@ namespace TransferLibrary
                                             {
                                                 try
                                                 {
-                                                    string ix = string.Empty;
-                                                    string csx = pls.Plaka.Substring(0, 2);
-                                                    for (int ck = 0; ck < csx.Length; ck++)
-                                                        if (char.IsDigit(csx[ck]))
-                                                            ix += csx[ck].ToString();
+                                                    string rakamlar = string.Empty;
+                                                    string ilKodu = pls.Plaka.Substring(0, 2);
+                                                    for (int ck = 0; ck < ilKodu.Length; ck++)
+                                                        if (char.IsDigit(ilKodu[ck]))
+                                                            rakamlar += ilKodu[ck].ToString();
 
-                                                    if (ix.Length == 1)
+                                                    if (rakamlar.Length == 1)
                                                         pls.Plaka = "0" + pls.Plaka;
-                                                    else if (ix.Length == 3)
+                                                    else if (rakamlar.Length == 3)
                                                         pls.Plaka = pls.Plaka.Substring(1);
 
                                                 }
